@@ -1,0 +1,49 @@
+using System;
+using HttpTest;
+
+using LitGitJson;
+
+namespace PribeNex.ApiCmdRet {
+    internal class ACmdRet {
+        public class jCmdRet {
+            public int code { get; set; }
+            public object data { get; set; }
+        }
+        /// <summary>
+        /// Invalid JSON is logged and yields a default jCmdRet with code 0 and null data, so code 0
+        /// alone does not prove a reply.
+        /// </summary>
+        public static jCmdRet jsonToObj(string jString) {
+            jCmdRet cmdRsp = new jCmdRet();
+            try {
+                cmdRsp = JsonMapper.ToObject<jCmdRet>(jString);
+            } catch (Exception exp) {
+                Console.WriteLine(" !!!!!! jsonToObj failed: " + exp.Message);
+            }
+            return cmdRsp;
+        }
+
+        public static string ObjToJson(jCmdRet mObj) {
+            string jsonStr = string.Empty;
+            jsonStr = JsonMapper.ToJson(mObj);
+            return jsonStr;
+        }
+
+        /// <summary>
+        /// ipAddr must hold a string, because the cast sits outside the try.
+        /// </summary>
+        public static string apiReboot(object ipAddr) {
+            string strIP = (string)ipAddr;
+            try {
+                var result = HttpUtil.HttpManagerAPI("http://" + strIP + "/api/reboot", "{}");
+                if (result.code == 0) {
+                    return "成功";
+                }
+                return "失败";
+            }
+            catch (Exception ee) {
+                return "错误：" + ee.Message;
+            }
+        }
+    }
+}
