@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using LitJson;
 
 
 namespace LitGitJson
@@ -18,5 +19,34 @@ namespace LitGitJson
     public MemberInfo Info;
     public bool       IsField;
     public Type       Type;
+  }
+
+  /// <summary>
+  /// Hands mapping on to LitJSON; what it rejects is raised as LitGitJson.JsonException.
+  /// </summary>
+  public class JsonMapper {
+    public static T ToObject<T> (string json) {
+      try {
+        return LitJson.JsonMapper.ToObject<T> (json);
+      } catch (LitJson.JsonException e) {
+        throw new JsonException (e.Message, e);
+      }
+    }
+
+    public static JsonData ToObject (string json) {
+      try {
+        return LitJson.JsonMapper.ToObject (json);
+      } catch (LitJson.JsonException e) {
+        throw new JsonException (e.Message, e);
+      }
+    }
+
+    public static string ToJson (object obj) {
+      try {
+        return LitJson.JsonMapper.ToJson (obj);
+      } catch (LitJson.JsonException e) {
+        throw new JsonException (e.Message, e);
+      }
+    }
   }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using LitGitJson;
+using LitJson;
 using HttpTest;
 using PribeNex.ApiCmdRet;
 
