@@ -73,13 +73,14 @@ namespace PribeNex
             // polls every 200 ms until the upload changes that text.
             foreach (upCtrlsStruct upCtrl in upControlsList)
             {
-                new Thread(upload_thread) { IsBackground = true }.Start(upCtrl);
                 // Once the handle is gone, Invoke cannot run, so the loop stops here.
                 if (!this.IsHandleCreated) return;
                 this.Invoke(new EventHandler(delegate
                 {
                     upCtrl.labl.Text = "uploading";
                 }));
+                // Started after the status is set, so a quick upload's result is not overwritten.
+                new Thread(upload_thread) { IsBackground = true }.Start(upCtrl);
                 while (upCtrl.labl.Text == "uploading") Thread.Sleep(200);
             }
             // Completion is reported only after no status still reads "waiting".
