@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using HttpTest;
 using PribeNex.ApiCmdRet;
 using Xunit;
@@ -32,11 +33,11 @@ namespace PribeNex.Tests
             return form;
         }
 
-        static void CellClick(FormVolFreq form, string column, int row)
+        static void CellClick(FormVolFreq form, string column, int row, string handler = "dataGV_VolFreq_CellMouseClick")
         {
             var grid = UI.Get<DataGridView>(form, "dataGV_VolFreq");
             var args = new DataGridViewCellMouseEventArgs(grid.Columns[column].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            typeof(FormVolFreq).GetMethod("dataGV_VolFreq_CellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { grid, args });
+            typeof(FormVolFreq).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { grid, args });
         }
 
         static object Cell(DataGridView grid, int row, string column)
@@ -136,6 +137,44 @@ namespace PribeNex.Tests
                 CellClick(form, "btnModify", 0);
                 Assert.Equal("设置失败", Cell(grid, 0, "col_SetResult"));
                 Assert.Contains("POST /api/FreqVoltageSet {\"effi_pll\":\"fast\",\"effi_volt\":\"1250\"} -> 200 code 1", dev.Log(dev.A));
+            }
+        }
+
+        [Fact]
+        public void LogWindowShowsFiltersAndChartsTheDevice()
+        {
+            using (var dev = new Devices())
+            using (FormMain main = UI.OpenMain(Settings(dev.A)))
+            using (FormVolFreq volFreq = OpenVolFreq(main))
+            {
+                ACmdRet.apiReboot(dev.A);
+                HttpUtil.HttpGet("http://" + dev.A + "/api/FreqVoltageGet", 2);
+                CellClick(volFreq, "col_ip", 0, "dataGV_VolFreq_CellMouseDoubleClick");
+                using (FormCgLog form = Application.OpenForms.OfType<FormCgLog>().Single())
+                {
+                    var log = UI.Get<TextBox>(form, "tbox_log");
+                    UI.Click(form, "btn_getLog");
+                    Assert.Equal(dev.Log(dev.A).Replace("\n", "\r\n"), log.Text);
+                    Assert.Contains("GET /api/reboot -> 200 code 0\r\n", log.Text);
+                    UI.Get<TextBox>(form, "tbox_logSearch").Text = "reboot";
+                    UI.Click(form, "btn_logSearch");
+                    Assert.Equal(dev.Log(dev.A).Split('\n').Where(l => l.Contains("reboot")).Select(l => l + "\r\n"), log.Lines.Where(l => l != "").Select(l => l + "\r\n"));
+
+                    UI.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                    UI.Click(form, "btn_getStats");
+                    var chart = UI.Get<Chart>(form, "chart_HsStats");
+                    Assert.Equal(new[] { "board0", "board1", "board2", "Total" }, chart.Series.Select(s => s.Name));
+                    var samples = LitJson.JsonMapper.ToObject(LitJson.JsonMapper.ToObject(HttpUtil.HttpGet("http://" + dev.A + "/api/getHashRatesFunc", 2))["data"].ToString());
+                    for (int i = 0; i < chart.Series[0].Points.Count; i++)
+                    {
+                        string time = samples[i].Keys.Single();
+                        double[] mhs = Enumerable.Range(0, 3).Select(b => Math.Round(double.Parse(samples[i][time]["board" + b].ToString()) / 1e6, 2)).ToArray();
+                        Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(long.Parse(time)).LocalDateTime.ToOADate(), chart.Series[1].Points[i].XValue, 6);
+                        Assert.Equal(mhs[1], chart.Series[1].Points[i].YValues[0]);
+                        Assert.Equal(mhs.Sum(), chart.Series[3].Points[i].YValues[0], 6);
+                    }
+                    Assert.NotEmpty(chart.Series[0].Points);
+                }
             }
         }
 

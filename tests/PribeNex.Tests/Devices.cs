@@ -17,15 +17,26 @@ namespace PribeNex.Tests
 
         public Devices()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir);
-            process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", "device", "device.py") + "\" " + A + " " + B)
+            process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Stubs, "device", "device.py") + "\" " + A + " " + B)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
             process.StandardOutput.ReadLine();
             process.StandardOutput.ReadLine();
+        }
+
+        /// <summary>
+        /// The project's stubs folder.
+        /// </summary>
+        public static string Stubs
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "stubs"))) dir = Path.GetDirectoryName(dir);
+                return Path.Combine(dir, "stubs");
+            }
         }
 
         static int FreePort()
