@@ -67,7 +67,7 @@ namespace PribeNex.Tests
         [Fact]
         public void ColumnsDialogHidesUntickedColumnsAndSavesThem()
         {
-            using (FormMain main = UI.OpenMain("{\"IPs\":[{\"addr\":\"dev-a\",\"note\":\"\"}],\"hideColName\":\"col_user\"}"))
+            using (FormMain main = UI.OpenMain("{\"IPs\":[{\"addr\":\"dev-a\",\"note\":\"rack \\\"A\\\", {top} [1]\"}],\"hideColName\":\"col_user\"}"))
             {
                 UI.Modal(() => UI.Click(main, "btn_cols"), form =>
                 {
@@ -81,6 +81,7 @@ namespace PribeNex.Tests
                 Assert.False(grid.Columns["col_user"].Visible);
                 Assert.True(grid.Columns["col_ip"].Visible && grid.Columns["selCol"].Visible);
                 Assert.Equal("col_model,col_user", Saved().hideColName);
+                Assert.Equal("rack \"A\", {top} [1]", Saved().IPs[0].note);
             }
         }
     }

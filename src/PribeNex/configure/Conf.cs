@@ -54,20 +54,15 @@ namespace PribeNex.configure {
         }
 
         /// <summary>
-        /// Line breaks are inserted as plain text after the JSON is built. Example:
-        /// {"a":"x","b":"y"} becomes {\r\n"a":"x",\r\n"b":"y"\r\n}. Only commas that follow a
-        /// string, } or ] get a break.
+        /// LitJSON's pretty printer puts each member and array item on its own indented line, and
+        /// leaves string values as they are.
         /// </summary>
         public static string ObjToJson(MConfig mObj) {
             string jsonStr = string.Empty;
-            jsonStr = JsonMapper.ToJson(mObj);
-            jsonStr = jsonStr.Replace("{", "{\r\n");
-            jsonStr = jsonStr.Replace("}", "\r\n}");
-            jsonStr = jsonStr.Replace("},", "},\r\n");
-            jsonStr = jsonStr.Replace("[", "[\r\n");
-            jsonStr = jsonStr.Replace("]", "\r\n]");
-            jsonStr = jsonStr.Replace("],", "],\r\n");
-            jsonStr = jsonStr.Replace("\",", "\",\r\n");
+            LitJson.JsonWriter writer = new LitJson.JsonWriter();
+            writer.PrettyPrint = true;
+            LitJson.JsonMapper.ToJson(mObj, writer);
+            jsonStr = writer.ToString();
             return jsonStr;
         }
 
