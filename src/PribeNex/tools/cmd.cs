@@ -26,6 +26,7 @@ namespace PribeNex.tools
         {
             var process = init();
             process.Start();
+            process.BeginErrorReadLine();
             // Arguments are set after Start, so the running process never sees them.
             process.StartInfo.Arguments = "/c " + command;
             //cmd控制台输出结果
@@ -45,6 +46,7 @@ namespace PribeNex.tools
         {
             var process = init();
             process.Start();
+            process.BeginErrorReadLine();
             process.StandardInput.WriteLine(command + "&exit");
             process.StandardInput.AutoFlush = true;
             //cmd控制台输出结果
@@ -78,6 +80,7 @@ namespace PribeNex.tools
 
                 //开始
                 p.Start();
+                p.BeginErrorReadLine();
 
                 //向cmd窗口发送输入信息
                 p.StandardInput.WriteLine(command + "&exit");
