@@ -22,7 +22,7 @@ namespace PribeNex.EthApi {
         public static netConf jsonToObj(string jString) {
             netConf retStr = new netConf();
             reNetwork fff = JsonMapper.ToObject<reNetwork>(jString);
-            if (fff == null) return null;
+            if (fff == null || fff.data == null || fff.data.network == null) return null;
             string[] lineStrs = fff.data.network.Split('\n');
             foreach (String s in lineStrs) {
                 string[] tmpSS = s.Split('=');
@@ -201,7 +201,7 @@ namespace PribeNex.EthApi {
         public static strNetwork jsonToObj(string jString) {
             strNetwork retStr = new strNetwork();
             Data fff = JsonMapper.ToObject<Data>(jString);
-            if (fff == null) return null;
+            if (fff == null || fff.data == null || fff.data.network == null) return null;
             string[] lineStrs = fff.data.network.Split('\n');
             foreach (String s in lineStrs) {
                 string[] tmpSS = s.Split('=');
