@@ -42,7 +42,7 @@ namespace HttpTest
             // object.
             List<Dictionary<string, string>> listDict = new List<Dictionary<string, string>>();
             Dictionary<string, string> json1 = new Dictionary<string, string>();
-            json1.Add("pass", "123456");
+            json1.Add("pass", PribeNex.Properties.Settings.Default.restartPass);
             listDict.Add(json1);
 
             // One identical JSON body per selected IP keeps listJson index-aligned with
@@ -68,6 +68,7 @@ namespace HttpTest
             string rlt = string.Empty;
 
             PribeNex.ApiCmdRet.ACmdRet.jCmdRet ret = new PribeNex.ApiCmdRet.ACmdRet.jCmdRet();
+            ret.code = -1;
 
             // new Uri throws on a relative or malformed address, before any request is made.
             Uri uri = new Uri(postPath);
@@ -90,7 +91,7 @@ namespace HttpTest
             }
 
             Console.WriteLine("HttpManagerAPI Rcv : " + rlt);
-            // A reply of 0 or 1 characters is not parsed, so the caller gets a default jCmdRet.
+            // A reply of 0 or 1 characters is not parsed, so the caller gets code -1, no success.
             // Exceptions from the request helpers are not caught here and reach the caller.
             if (rlt.Length > 1)
             {
@@ -223,12 +224,12 @@ namespace HttpTest
                 {
                     if (i > 0)
                         builder.Append("&");
-                    // Keys and values are joined unescaped, so '&' or '=' inside a value will
-                    // split fields.
-                    builder.AppendFormat("{0}={1}", item.Key, item.Value);
+                    // Keys and values are percent-escaped, so '&', '=' or '%' inside a value stays
+                    // in its field.
+                    builder.AppendFormat("{0}={1}", Uri.EscapeDataString(item.Key), Uri.EscapeDataString(item.Value));
                     i++;
                 }
-                // Only '+' is escaped, to "%2B", so the server does not read it as a space.
+                // '+' is sent as "%2B", so the server does not read it as a space.
                 // Example: "a=1+2" is sent as "a=1%2B2".
                 byte[] data = Encoding.UTF8.GetBytes(builder.ToString().Replace("+", "%2B"));
                 // ContentLength has to be set before GetRequestStream is opened.
@@ -324,11 +325,18 @@ namespace HttpTest
                 {
                     // 处理超时情况
                     Console.WriteLine("上传超时");
-                    labl.Invoke((MethodInvoker)delegate
+                    try
                     {
-                        labl.Text = "上传超时";
+                        labl.Invoke((MethodInvoker)delegate
+                        {
+                            labl.Text = "上传超时";
 
-                    });
+                        });
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window was closed during the upload: no label is left to show it.
+                    }
 
 
 
@@ -337,11 +345,18 @@ namespace HttpTest
                 {
                     // 处理其他异常情况
                     Console.WriteLine("发生异常: " + ex.Message);
-                    labl.Invoke((MethodInvoker)delegate
+                    try
                     {
-                        labl.Text = ex.Message;
+                        labl.Invoke((MethodInvoker)delegate
+                        {
+                            labl.Text = ex.Message;
 
-                    });
+                        });
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window was closed during the upload: no label is left to show it.
+                    }
                 }
 
 

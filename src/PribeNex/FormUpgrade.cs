@@ -75,10 +75,18 @@ namespace PribeNex
             {
                 // Once the handle is gone, Invoke cannot run, so the loop stops here.
                 if (!this.IsHandleCreated) return;
-                this.Invoke(new EventHandler(delegate
+                try
                 {
-                    upCtrl.labl.Text = "uploading";
-                }));
+                    this.Invoke(new EventHandler(delegate
+                    {
+                        upCtrl.labl.Text = "uploading";
+                    }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The handle went between the check and the call.
+                    return;
+                }
                 // Started after the status is set, so a quick upload's result is not overwritten.
                 new Thread(upload_thread) { IsBackground = true }.Start(upCtrl);
                 while (upCtrl.labl.Text == "uploading") Thread.Sleep(200);

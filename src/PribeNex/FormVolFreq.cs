@@ -76,11 +76,17 @@ namespace PribeNex
 
             // Grid cells must be written on the UI thread, so the update is marshalled back with
             // Invoke. On failure str_json stays empty, and ModifyRow then marks the row as an
-            // error.
-            this.Invoke(new EventHandler(delegate
+            // error. Once the form is closed, Invoke throws and there is no row to fill.
+            try
             {
-                this.ModifyRow(dataGV_VolFreq, str_json, thisIpIdx.rowindex);
-            }));
+                this.Invoke(new EventHandler(delegate
+                {
+                    this.ModifyRow(dataGV_VolFreq, str_json, thisIpIdx.rowindex);
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         public class FreqVoltageJsonTrue
@@ -240,17 +246,16 @@ namespace PribeNex
             // the call fails.
             if (e.RowIndex >= 0 && dataGridView.Columns[e.ColumnIndex].Name == "btnModify")
             {
-                dataGridView.Rows[e.RowIndex].Cells["col_SetResult"].Value = "设置中";
-
                 string ipStr = dataGridView.Rows[e.RowIndex].Cells["col_IP"].Value.ToString();
                 string url = @"http://" + ipStr + "/api/FreqVoltageSet";
-                // Both new values must be entered in the row. The status already shows the
-                // in-progress text before this check.
+                // Both new values must be entered in the row. The status shows the in-progress
+                // text only after this check.
                 if (dataGridView.Rows[e.RowIndex].Cells["col_FreqNew"].Value == null || dataGridView.Rows[e.RowIndex].Cells["col_VolNew"].Value == null)
                 {
                     MessageBox.Show("没有填写要设置的频率或电压");
                     return;
                 }
+                dataGridView.Rows[e.RowIndex].Cells["col_SetResult"].Value = "设置中";
 
                 Dictionary<String, String> dt = new Dictionary<String, String>();
                 dt["effi_pll"] = dataGridView.Rows[e.RowIndex].Cells["col_FreqNew"].Value.ToString();

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using HttpTest;
@@ -72,17 +73,28 @@ namespace PribeNex.Tests
                 UI.Modal(() => UI.Click(main, "btn_reboot"), form => { if (UI.IsMessageBox(form)) { asked = true; form.Close(); } });
                 Assert.False(asked);
 
-                Tick(main, 1);
-                string line = null;
-                UI.Modal(() => UI.Click(main, "btn_reboot"), form =>
+                // A selection cell that holds no value counts as not ticked.
+                Tick(main, 1).Rows[0].Cells["selCol"].Value = null;
+                Func<string> reboot = () =>
                 {
-                    if (UI.IsMessageBox(form)) form.DialogResult = DialogResult.Yes;
-                    var labels = form is FormLabels ? form.Controls.Find("LB_IP_0", true) : new Control[0];
-                    if (labels.Length > 0 && !labels[0].Text.EndsWith("...")) { line = labels[0].Text; form.Close(); }
-                });
-                Assert.Equal(dev.B + " : successful", line);
+                    string line = null;
+                    UI.Modal(() => UI.Click(main, "btn_reboot"), form =>
+                    {
+                        if (UI.IsMessageBox(form)) form.DialogResult = DialogResult.Yes;
+                        var labels = form is FormLabels ? form.Controls.Find("LB_IP_0", true) : new Control[0];
+                        if (labels.Length > 0 && !labels[0].Text.EndsWith("...")) { line = labels[0].Text; form.Close(); }
+                    });
+                    return line;
+                };
+                Assert.Equal(dev.B + " : successful", reboot());
                 Assert.Contains("POST /api/system/restart [{\"pass\":\"123456\"}] -> 200 code 0", dev.Log(dev.B));
                 Assert.DoesNotContain("restart", dev.Log(dev.A));
+
+                // The password comes from the program's settings.
+                Properties.Settings.Default["restartPass"] = "654321";
+                try { Assert.Equal(dev.B + " : 失败", reboot()); }
+                finally { Properties.Settings.Default.Reload(); }
+                Assert.Contains("POST /api/system/restart [{\"pass\":\"654321\"}] -> 200 code 1", dev.Log(dev.B));
             }
         }
 
@@ -137,6 +149,13 @@ namespace PribeNex.Tests
                 CellClick(form, "btnModify", 0);
                 Assert.Equal("设置失败", Cell(grid, 0, "col_SetResult"));
                 Assert.Contains("POST /api/FreqVoltageSet {\"effi_pll\":\"fast\",\"effi_volt\":\"1250\"} -> 200 code 1", dev.Log(dev.A));
+
+                // A reply that comes after the window is closed finds no row, and the scan ends quietly.
+                form.Close();
+                Type scan = typeof(FormVolFreq).GetNestedType("ipAndIndex", BindingFlags.NonPublic);
+                object request = Activator.CreateInstance(scan);
+                scan.GetField("ip").SetValue(request, dev.A);
+                typeof(FormVolFreq).GetMethod("doScanHash", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { request });
             }
         }
 
@@ -194,13 +213,18 @@ namespace PribeNex.Tests
                 Tick(main, 0, 1);
                 bool completed = false;
                 UI.Modal(() => { main.upgrade(file); UI.Wait(() => completed, 30000); }, form => { if (UI.IsMessageBox(form)) { completed = true; form.Close(); } });
+                Label status;
                 using (FormUpgrade upgrade = Application.OpenForms.OfType<FormUpgrade>().Single())
                 {
                     Assert.Equal(new[] { "OK", "OK" }, new[] { "UP_LBSTS_0", "UP_LBSTS_1" }.Select(n => upgrade.Controls.Find(n, true)[0].Text));
                     Assert.Equal(100, ((ProgressBar)upgrade.Controls.Find("UP_PBAR_1", true)[0]).Value);
+                    status = (Label)upgrade.Controls.Find("UP_LBSTS_0", true)[0];
                 }
                 Assert.Contains("POST /api/system/OTA 70000 bytes -> 200", dev.Log(dev.A));
                 Assert.Contains("POST /api/system/OTA 70000 bytes -> 200", dev.Log(dev.B));
+
+                // An upload that ends after its window is closed finds no label, and ends quietly.
+                Assert.True(HttpUtil.Upload_Request("http://" + dev.Dead + "/api/system/OTA", file, "", null, new ProgressBar(), status).Wait(30000));
             }
         }
 
@@ -212,6 +236,19 @@ namespace PribeNex.Tests
                 Assert.Equal("成功", ACmdRet.apiReboot(dev.A));
                 Assert.Contains("GET /api/reboot -> 200 code 0", dev.Log(dev.A));
                 Assert.StartsWith("错误：", ACmdRet.apiReboot(dev.Dead));
+
+                // An empty reply, or one that is not JSON, is no success.
+                using (var web = new HttpListener())
+                {
+                    web.Prefixes.Add("http://" + dev.Dead + "/");
+                    web.Start();
+                    foreach (string reply in new[] { "", "<html>" })
+                    {
+                        var answer = web.GetContextAsync().ContinueWith(t => t.Result.Response.Close(Encoding.UTF8.GetBytes(reply), false));
+                        Assert.Equal("失败", ACmdRet.apiReboot(dev.Dead));
+                        answer.Wait();
+                    }
+                }
             }
         }
 
@@ -228,7 +265,7 @@ namespace PribeNex.Tests
                 Assert.Contains("GET /api/reboot -> 200", dev.Log(dev.A));
 
                 var ret = HttpUtil.HttpManagerAPI("http://" + dev.A + "/api/system/OTA", "firmware");
-                Assert.Equal(0, ret.code);
+                Assert.Equal(-1, ret.code);
                 Assert.Null(ret.data);
             }
         }

@@ -71,8 +71,8 @@ namespace PribeNex.Tests
         [Fact]
         public void FailedRepliesFollowEachParsersRule()
         {
-            // Invalid JSON gives a default reply; the other parsers raise the mapper's exception.
-            Assert.Equal(0, ACmdRet.jsonToObj("<html>").code);
+            // Invalid JSON gives code -1; the other parsers raise the mapper's exception.
+            Assert.Equal(-1, ACmdRet.jsonToObj("<html>").code);
             Assert.Throws<LitGitJson.JsonException>(() => AOverView.jsonToObj("{\"success\":"));
             Assert.Throws<LitGitJson.JsonException>(() => ARunStatus.jsonToObj("{\"chipCount\":\"many\"}"));
             Assert.Throws<NullReferenceException>(() => Summary.jsonToObj("{\"temp\":50}"));

@@ -10,8 +10,7 @@ namespace PribeNex.ApiCmdRet {
             public object data { get; set; }
         }
         /// <summary>
-        /// Invalid JSON is logged and yields a default jCmdRet with code 0 and null data, so code 0
-        /// alone does not prove a reply.
+        /// Invalid JSON is logged and yields a jCmdRet with code -1, no success, and null data.
         /// </summary>
         public static jCmdRet jsonToObj(string jString) {
             jCmdRet cmdRsp = new jCmdRet();
@@ -19,6 +18,7 @@ namespace PribeNex.ApiCmdRet {
                 cmdRsp = JsonMapper.ToObject<jCmdRet>(jString);
             } catch (Exception exp) {
                 Console.WriteLine(" !!!!!! jsonToObj failed: " + exp.Message);
+                cmdRsp.code = -1;
             }
             return cmdRsp;
         }

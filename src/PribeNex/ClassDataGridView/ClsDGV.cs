@@ -19,9 +19,8 @@ namespace PribeNex.ClassDataGridView
                 for (int i = 0; i < dataG.RowCount; i++)
                 {
                     var rowDic = new Dictionary<String, Object>();
-                    // An unchecked checkbox cell holds null, and unboxing null to Boolean throws,
-                    // which stops the loop through the catch.
-                    if ((Boolean)getCellValue(dataG.Rows[i], "selCol"))
+                    // A checkbox cell that holds null counts as unchecked.
+                    if (Convert.ToBoolean(getCellValue(dataG.Rows[i], "selCol")))
                     {
                         for (int j = 0; j < needColumnName.Count; j++)
                         {
@@ -47,9 +46,8 @@ namespace PribeNex.ClassDataGridView
             {
                 for (int i = 0; i < dataG.RowCount; i++)
                 {
-                    // An empty IP cell gives null, so ToString throws and every later row is
-                    // skipped.
-                    listIP.Add(getCellValue(dataG.Rows[i], "col_ip").ToString());
+                    // An empty IP cell gives "", so every row keeps its place in the list.
+                    listIP.Add(Convert.ToString(getCellValue(dataG.Rows[i], "col_ip")));
 
                 }
             }

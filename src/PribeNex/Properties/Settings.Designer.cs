@@ -12,5 +12,13 @@ namespace PribeNex.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("123456")]
+        public string restartPass {
+            get {
+                return ((string)(this["restartPass"]));
+            }
+        }
     }
 }
