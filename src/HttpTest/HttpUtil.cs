@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using PribeNex;
 using System.Data;
-using LitGitJson;
+using LitJson;
 
 using System.Net.Http;
 using System.Threading.Tasks;

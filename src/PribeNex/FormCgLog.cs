@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using LitGitJson;
 using LitJson;
 using HttpTest;
 using PribeNex.ApiCmdRet;
@@ -84,7 +83,7 @@ namespace PribeNex
             string url = @"http://" + ipAddr + @"/api/cgminerLog";
             try
             {
-                JsonCgLog jobj = LitGitJson.JsonMapper.ToObject<JsonCgLog>(HttpUtil.HttpGet(url, 5)); ;
+                JsonCgLog jobj = JsonMapper.ToObject<JsonCgLog>(HttpUtil.HttpGet(url, 5)); ;
 
                 // The TextBox only breaks lines on CRLF, and the search handler splits cgLog on
                 // "\r\n", so this conversion must stay.
@@ -123,7 +122,7 @@ namespace PribeNex
             ApiCmdRet.ACmdRet.jCmdRet retMsg = new ApiCmdRet.ACmdRet.jCmdRet();
             // The reply is wrapped; only its data member holds the array of samples that gets
             // parsed.
-            try { jarr = LitGitJson.JsonMapper.ToObject(ACmdRet.jsonToObj(resp).data.ToString()); }
+            try { jarr = JsonMapper.ToObject(ACmdRet.jsonToObj(resp).data.ToString()); }
             catch (System.Exception e)
             {
                 MessageBox.Show("数据错误：" + e.Message, "错误信息");
@@ -135,7 +134,7 @@ namespace PribeNex
             jarr1 = new List<Dictionary<string, object>>();
             foreach (JsonData j in jarr)
             {
-                JsonData jrenames = LitGitJson.JsonMapper.ToObject(j.ToJson());
+                JsonData jrenames = JsonMapper.ToObject(j.ToJson());
 
                 foreach (string key in jrenames.Keys)
                 {
@@ -151,7 +150,7 @@ namespace PribeNex
                             long.TryParse(key, out timestamp);
                             jCell["Time"] = timestamp2time(timestamp);
 
-                            JsonData jval = LitGitJson.JsonMapper.ToObject(jrenames[key].ToJson());
+                            JsonData jval = JsonMapper.ToObject(jrenames[key].ToJson());
                             foreach (string key2 in jval.Keys)
                             {
                                 // Every other field of the sample is copied as is and becomes one

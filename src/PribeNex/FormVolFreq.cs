@@ -1,5 +1,5 @@
 using HttpTest;
-using LitGitJson;
+using LitJson;
 using PribeNex.ApiCmdRet;
 using PribeNex.ClassDataGridView;
 using PribeNex.ClassFastDG;

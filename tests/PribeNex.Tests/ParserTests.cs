@@ -73,8 +73,8 @@ namespace PribeNex.Tests
         {
             // Invalid JSON gives code -1; the other parsers raise the mapper's exception.
             Assert.Equal(-1, ACmdRet.jsonToObj("<html>").code);
-            Assert.Throws<LitGitJson.JsonException>(() => AOverView.jsonToObj("{\"success\":"));
-            Assert.Throws<LitGitJson.JsonException>(() => ARunStatus.jsonToObj("{\"chipCount\":\"many\"}"));
+            Assert.Throws<LitJson.JsonException>(() => AOverView.jsonToObj("{\"success\":"));
+            Assert.Throws<LitJson.JsonException>(() => ARunStatus.jsonToObj("{\"chipCount\":\"many\"}"));
             Assert.Throws<NullReferenceException>(() => Summary.jsonToObj("{\"temp\":50}"));
 
             // A nonzero code: no dictionary, empty text.

@@ -1,7 +1,7 @@
 using System;
 using HttpTest;
 
-using LitGitJson;
+using LitJson;
 
 namespace PribeNex.ApiCmdRet {
     internal class ACmdRet {

@@ -1,4 +1,4 @@
-using LitGitJson;
+using LitJson;
 
 namespace PribeNex.ApiOverView {
     internal class AOverView {

@@ -45,7 +45,7 @@ namespace PribeNex.EthApi
             var data = new Data();
             // The reply's "data" key must be an array of miner objects, each with a board list; a
             // null or missing data field comes back as null, not an empty list.
-            var apiDetail = LitGitJson.JsonMapper.ToObject<ApiEthDetail>(jString);
+            var apiDetail = LitJson.JsonMapper.ToObject<ApiEthDetail>(jString);
             return apiDetail.data;
         }
     

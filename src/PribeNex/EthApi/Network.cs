@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LitGitJson;
+using LitJson;
 
 namespace PribeNex.EthApi {
     internal class Network {

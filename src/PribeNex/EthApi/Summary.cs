@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LitGitJson;
+using LitJson;
 using System.Net.Http;
 
 
@@ -83,7 +83,7 @@ namespace PribeNex.EthApi
         /// </summary>
         public static List<Key> jsonToObj(String jString)
         {
-            var ethsummary = LitGitJson.JsonMapper.ToObject<ApiEthSmy>(jString);
+            var ethsummary = JsonMapper.ToObject<ApiEthSmy>(jString);
             var resulist = new List<Key>();
             Key result = new Key();
             // Only this field and the share counts, temperature, fan, hash rate, uptime, pool and

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using LitGitJson;
+using LitJson;
 
 namespace PribeNex.configure {
     /// <summary>
@@ -59,9 +59,9 @@ namespace PribeNex.configure {
         /// </summary>
         public static string ObjToJson(MConfig mObj) {
             string jsonStr = string.Empty;
-            LitJson.JsonWriter writer = new LitJson.JsonWriter();
+            JsonWriter writer = new JsonWriter();
             writer.PrettyPrint = true;
-            LitJson.JsonMapper.ToJson(mObj, writer);
+            JsonMapper.ToJson(mObj, writer);
             jsonStr = writer.ToString();
             return jsonStr;
         }
