@@ -46,13 +46,13 @@ namespace HttpTest
             listDict.Add(json1);
 
             // One identical JSON body per selected IP keeps listJson index-aligned with
-            // listSelected, which showLablesDialog receives alongside the shared restart path.
+            // listSelected, which showLabelsDialog receives alongside the shared restart path.
             for (int i = 0; i < listSelected.Count; i++)
             {
                 listJson.Add(JsonMapper.ToJson(listDict));
             }
 
-            FormLabels.showLablesDialog(fm, listSelected, "/api/system/restart", listJson);
+            FormLabels.showLabelsDialog(fm, listSelected, "/api/system/restart", listJson);
         }
 
 

@@ -223,7 +223,7 @@ namespace PribeNex
 
                 iChipsTotal += iChipHS;
 
-                chat_addPoint(ref ichart, hashRate_series, dictHashStats["Time"], iChipHS);
+                chart_addPoint(ref ichart, hashRate_series, dictHashStats["Time"], iChipHS);
             }
 
             // Total is skipped when every field parsed to 0 or less, so empty samples leave no
@@ -237,16 +237,16 @@ namespace PribeNex
                     hashRate_series.XValueType = ChartValueType.DateTime;
                 }
 
-                chat_addPoint(ref ichart, hashRate_series, dictHashStats["Time"], iChipsTotal);
+                chart_addPoint(ref ichart, hashRate_series, dictHashStats["Time"], iChipsTotal);
             }
 
         }
 
-        void chat_addPoint(ref Chart ichart, Series singer_series,object pointX,double ydata)
+        void chart_addPoint(ref Chart ichart, Series single_series,object pointX,double ydata)
         {
-            singer_series.ChartType = SeriesChartType.Spline;
+            single_series.ChartType = SeriesChartType.Spline;
 
-            singer_series.BorderWidth = 2;
+            single_series.BorderWidth = 2;
             ChartArea ca = ichart.ChartAreas[0];
             ca.AxisY.Minimum = 0;
             // The Y maximum only grows, across points and across refreshes, while the minimum
@@ -254,7 +254,7 @@ namespace PribeNex
             ca.AxisY.Maximum = ydata > ca.AxisY.Maximum ? ydata : ca.AxisY.Maximum;  //算力动态最大值
 
             // pointX must be the DateTime stored under "Time", or the cast throws.
-            singer_series.Points.AddXY((DateTime)pointX, ydata);
+            single_series.Points.AddXY((DateTime)pointX, ydata);
         }
 
 

@@ -25,7 +25,7 @@ namespace PribeNex
             this.Icon = Properties.Resources.X_48;
         }
 
-        private CheckBox aad_vCtrls(int x, int y, int index, System.Windows.Forms.Panel panel, string name, string text)
+        private CheckBox add_vCtrls(int x, int y, int index, System.Windows.Forms.Panel panel, string name, string text)
         {
 
             CheckBox colText = new CheckBox();
@@ -59,7 +59,7 @@ namespace PribeNex
                 // index for its height, leaving a 30-pixel gap.
                 if (dgv.Columns[i].HeaderText == "") continue;
 
-                checkBox = aad_vCtrls(5, 2 + 30 * i, i, panelColsVisible, dgv.Columns[i].Name,dgv.Columns[i].HeaderText);
+                checkBox = add_vCtrls(5, 2 + 30 * i, i, panelColsVisible, dgv.Columns[i].Name,dgv.Columns[i].HeaderText);
                 cboxList.Add(checkBox);
                 checkBox.Checked = true;
                 foreach (string selt in hideNames)

@@ -28,7 +28,7 @@ namespace PribeNex
         /// <summary>
         /// jsons[i] is the body for selected[i]; the dialog stays open until the user closes it.
         /// </summary>
-        public static void showLablesDialog(Form owner, List<Dictionary<string, object>> selected, string apiPath, List<string> jsons)
+        public static void showLabelsDialog(Form owner, List<Dictionary<string, object>> selected, string apiPath, List<string> jsons)
         {
             using (FormLabels fm = new FormLabels(selected, apiPath, jsons))
             {

@@ -60,7 +60,7 @@ namespace PribeNex
             {
                 // Each dictionary must hold "ipAddr" and "filePath". Rows are spaced 30 pixels
                 // apart from y 30, so device 2 sits at y 90.
-                upControls = aad_UpCtrls(5, 30 + 30 * i, i, panelUpgrade, devList[i]["ipAddr"].ToString());
+                upControls = add_UpCtrls(5, 30 + 30 * i, i, panelUpgrade, devList[i]["ipAddr"].ToString());
                 upControls.ipaddr = devList[i]["ipAddr"].ToString();
                 upControls.upFilePath = devList[i]["filePath"].ToString();
                 upControlsList.Add(upControls);
@@ -123,7 +123,7 @@ namespace PribeNex
         /// Controls are created here and added to the panel through Invoke. The index appears in
         /// each Name and Tag, and D3 formats the text as "007 : …" for index 7.
         /// </summary>
-        private upCtrlsStruct aad_UpCtrls(int x, int y, int index, Panel panelUp, String text)
+        private upCtrlsStruct add_UpCtrls(int x, int y, int index, Panel panelUp, String text)
         {
             upCtrlsStruct ret = default(upCtrlsStruct);
             Label labl_ip = new Label();
@@ -141,25 +141,25 @@ namespace PribeNex
             pbar.Font = new Font("Microsoft YaHei", 9.75F);
             pbar.Size = new Size(100,20);
 
-            Label labl_stauts = new Label();
-            labl_stauts.Name = "UP_LBSTS_" + index.ToString();
-            labl_stauts.Text = "ready";
-            labl_stauts.Tag = index;
+            Label labl_status = new Label();
+            labl_status.Name = "UP_LBSTS_" + index.ToString();
+            labl_status.Text = "ready";
+            labl_status.Tag = index;
             // The address label is 150 px wide and the bar 100 px, so the status starts at x +
             // 260, leaving a 10 px gap.
-            labl_stauts.Location = new System.Drawing.Point(x + 150 + 100 + 10, y);
-            labl_stauts.Font = new Font("Microsoft YaHei", 9.75F);
-            labl_stauts.Size = new Size(80, 26);
+            labl_status.Location = new System.Drawing.Point(x + 150 + 100 + 10, y);
+            labl_status.Font = new Font("Microsoft YaHei", 9.75F);
+            labl_status.Size = new Size(80, 26);
 
             this.Invoke(new EventHandler(delegate
             {
                 panelUp.Controls.Add(labl_ip);
-                panelUp.Controls.Add(labl_stauts);
+                panelUp.Controls.Add(labl_status);
                 panelUp.Controls.Add(pbar);
             }));
             ret.ipaddr = text;
             ret.pgBar = pbar;
-            ret.labl = labl_stauts;
+            ret.labl = labl_status;
             return ret;
         }
 
