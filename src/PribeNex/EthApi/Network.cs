@@ -21,19 +21,19 @@ namespace PribeNex.EthApi {
 
         public static netConf jsonToObj(string jString) {
             netConf retStr = new netConf();
-            reNetwork fff = JsonMapper.ToObject<reNetwork>(jString);
-            if (fff == null || fff.data == null || fff.data.network == null) return null;
-            string[] lineStrs = fff.data.network.Split('\n');
+            reNetwork reply = JsonMapper.ToObject<reNetwork>(jString);
+            if (reply == null || reply.data == null || reply.data.network == null) return null;
+            string[] lineStrs = reply.data.network.Split('\n');
             foreach (String s in lineStrs) {
-                string[] tmpSS = s.Split('=');
-                if (string.Compare(tmpSS[0], "NETWORKTYPE") == 0) {
-                    retStr.type = tmpSS[1];
-                } else if (string.Compare(tmpSS[0], "MAC_ADDR") == 0) {
-                    retStr.mac = tmpSS[1];
-                } else if (string.Compare(tmpSS[0], "NETMASK") == 0) {
-                    retStr.netmask = tmpSS[1];
-                } else if (string.Compare(tmpSS[0], "GATEWAY") == 0) {
-                    retStr.gateway = tmpSS[1];
+                string[] parts = s.Split('=');
+                if (string.Compare(parts[0], "NETWORKTYPE") == 0) {
+                    retStr.type = parts[1];
+                } else if (string.Compare(parts[0], "MAC_ADDR") == 0) {
+                    retStr.mac = parts[1];
+                } else if (string.Compare(parts[0], "NETMASK") == 0) {
+                    retStr.netmask = parts[1];
+                } else if (string.Compare(parts[0], "GATEWAY") == 0) {
+                    retStr.gateway = parts[1];
                 }
             }
             return retStr;
@@ -98,19 +98,19 @@ namespace PribeNex.EthApi {
     internal class HashBoardSN {
         public static Dictionary<string, string> jsonToObj(string jString) {
             Dictionary<string, string> jbankSN = new Dictionary<string, string>();
-            StandardType.Key ffff = StandardType.jsonToObj(jString);
+            StandardType.Key reply = StandardType.jsonToObj(jString);
             // Returns null, not an empty dictionary, when the reply is missing or its code is
             // nonzero.
-            if (ffff == null) return null;
-            if (ffff.code != 0) return null;
+            if (reply == null) return null;
+            if (reply.code != 0) return null;
             // Every "SN:" is removed before each line is split on ':'. Example:
             // "SN:0:AAA\nSN:1:BBB" gives {"0":"AAA","1":"BBB"}.
-            string[] lineStrs = ffff.data.ToString().Replace("SN:", "").Split('\n');
+            string[] lineStrs = reply.data.ToString().Replace("SN:", "").Split('\n');
             // Lines of 0 or 1 characters are skipped. A longer line without ':', or a repeated
             // key, throws.
             foreach (String s in lineStrs) if (s.Length > 1){
-                string[] tmpSS = s.Split(':');
-                jbankSN.Add(tmpSS[0], tmpSS[1]);
+                string[] parts = s.Split(':');
+                jbankSN.Add(parts[0], parts[1]);
             }
             return jbankSN;
         }
@@ -200,22 +200,22 @@ namespace PribeNex.EthApi {
         /// </summary>
         public static strNetwork jsonToObj(string jString) {
             strNetwork retStr = new strNetwork();
-            Data fff = JsonMapper.ToObject<Data>(jString);
-            if (fff == null || fff.data == null || fff.data.network == null) return null;
-            string[] lineStrs = fff.data.network.Split('\n');
+            Data reply = JsonMapper.ToObject<Data>(jString);
+            if (reply == null || reply.data == null || reply.data.network == null) return null;
+            string[] lineStrs = reply.data.network.Split('\n');
             foreach (String s in lineStrs) {
-                string[] tmpSS = s.Split('=');
-                if (tmpSS.Length == 2) {
-                    if (string.Compare(tmpSS[0], "NETWORKTYPE") == 0) {
-                        retStr.type = tmpSS[1];
-                    } else if (string.Compare(tmpSS[0], "IP_ADDR") == 0) {
-                        retStr.ip = tmpSS[1];
-                    } else if (string.Compare(tmpSS[0], "MAC_ADDR") == 0) {
-                        retStr.mac = tmpSS[1];
-                    } else if (string.Compare(tmpSS[0], "NETMASK") == 0) {
-                        retStr.mask = tmpSS[1];
-                    } else if (string.Compare(tmpSS[0], "GATEWAY") == 0) {
-                        retStr.gw = tmpSS[1];
+                string[] parts = s.Split('=');
+                if (parts.Length == 2) {
+                    if (string.Compare(parts[0], "NETWORKTYPE") == 0) {
+                        retStr.type = parts[1];
+                    } else if (string.Compare(parts[0], "IP_ADDR") == 0) {
+                        retStr.ip = parts[1];
+                    } else if (string.Compare(parts[0], "MAC_ADDR") == 0) {
+                        retStr.mac = parts[1];
+                    } else if (string.Compare(parts[0], "NETMASK") == 0) {
+                        retStr.mask = parts[1];
+                    } else if (string.Compare(parts[0], "GATEWAY") == 0) {
+                        retStr.gw = parts[1];
                     }
                 }
             }

@@ -6,7 +6,7 @@ namespace PribeNex.tools
     {
         public static String run(String command)
         {
-           var result=     func2(command);
+           var result=     runThroughInput(command);
             return result;
         }
 
@@ -22,7 +22,7 @@ namespace PribeNex.tools
             return p;
         }
 
-        private static String func1(string command)
+        private static String runWithArguments(string command)
         {
             var process = init();
             process.Start();
@@ -33,7 +33,7 @@ namespace PribeNex.tools
             var output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             process.Close();
-            Console.WriteLine("cmd func1 : " + output);
+            Console.WriteLine("cmd runWithArguments : " + output);
             return output;
 
         }
@@ -42,7 +42,7 @@ namespace PribeNex.tools
         /// The command line goes in on standard input with "&amp;exit" appended so cmd.exe quits
         /// after it; without it ReadToEnd would block forever waiting for end of stream.
         /// </summary>
-        private static String func2(string command)
+        private static String runThroughInput(string command)
         {
             var process = init();
             process.Start();
@@ -53,15 +53,15 @@ namespace PribeNex.tools
             var output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
             process.Close();
-            Console.WriteLine("cmd func2 : " + output);
+            Console.WriteLine("cmd runThroughInput : " + output);
             return output;
         }
 
 
         /// <summary>
-        /// Same as func2 but returns null on any exception instead of throwing.
+        /// Same as runThroughInput, but returns null on any exception instead of throwing.
         /// </summary>
-        private static string func3(string command)
+        private static string tryRunThroughInput(string command)
         {
             try
             {
@@ -95,7 +95,7 @@ namespace PribeNex.tools
                 p.Close();
 
                 //输出命令返回结果
-                System.Console.WriteLine("cmd func3 : " + cmdout);
+                System.Console.WriteLine("cmd tryRunThroughInput : " + cmdout);
                 return cmdout;
 
             }
