@@ -154,7 +154,7 @@ namespace HttpTest
             string result = string.Empty;
             // GetResponse throws WebException on a non-success status or a timeout, so callers see
             // an exception rather than an error body.
-            responseStream = ((System.Net.HttpWebResponse)request.GetResponse()).GetResponseStream();
+            responseStream = request.GetResponse().GetResponseStream();
             using (StreamReader reader = new StreamReader(responseStream, Encoding.UTF8))
             {
                 result = reader.ReadToEnd();
@@ -189,7 +189,7 @@ namespace HttpTest
             }
             Stream responseStream = null;
             string result = string.Empty;
-            responseStream = ((System.Net.HttpWebResponse)request.GetResponse()).GetResponseStream();
+            responseStream = request.GetResponse().GetResponseStream();
             using (StreamReader reader = new StreamReader(responseStream, Encoding.UTF8))
             {
                 result = reader.ReadToEnd();
@@ -244,7 +244,7 @@ namespace HttpTest
             Stream responseStream = null;
             string result = string.Empty;
 
-            responseStream = ((System.Net.HttpWebResponse)request.GetResponse()).GetResponseStream();
+            responseStream = request.GetResponse().GetResponseStream();
             using (StreamReader reader = new StreamReader(responseStream, Encoding.UTF8))
             {
                 result = reader.ReadToEnd();
@@ -261,11 +261,9 @@ namespace HttpTest
         /// </summary>
         public static async Task Upload_Request(string address, string fileNamePath, string saveName, Form fm, ProgressBar progressBar, Label labl)
         {
-            string fileName = fileNamePath;
-            var url = address;
             // File.ReadAllBytes runs outside the try, so a missing or unreadable file throws to
             // the caller and never touches the label.
-            byte[] fileContent = File.ReadAllBytes(fileName);
+            byte[] fileContent = File.ReadAllBytes(fileNamePath);
 
 
             using (var content = new ByteArrayContent(fileContent))
@@ -293,7 +291,7 @@ namespace HttpTest
 
                     //上传文件
 
-                    HttpResponseMessage response = await httpClient.PostAsync(url, content);
+                    HttpResponseMessage response = await httpClient.PostAsync(address, content);
 
                     if (response.IsSuccessStatusCode)
                     {

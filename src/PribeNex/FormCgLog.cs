@@ -67,11 +67,8 @@ namespace PribeNex
         /// </summary>
         DateTime timestamp2time(long unixTimeStamp)
         {
-            DateTime dateTime = DateTime.MinValue;
             System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-            dateTime = startTime.AddSeconds(unixTimeStamp);
-
-            return dateTime;
+            return startTime.AddSeconds(unixTimeStamp);
         }
 
 
@@ -83,7 +80,7 @@ namespace PribeNex
             string url = @"http://" + ipAddr + @"/api/cgminerLog";
             try
             {
-                JsonCgLog jobj = JsonMapper.ToObject<JsonCgLog>(HttpUtil.HttpGet(url, 5)); ;
+                JsonCgLog jobj = JsonMapper.ToObject<JsonCgLog>(HttpUtil.HttpGet(url, 5));
 
                 // The TextBox only breaks lines on CRLF, and the search handler splits cgLog on
                 // "\r\n", so this conversion must stay.
@@ -119,7 +116,6 @@ namespace PribeNex
             }
 
 
-            ApiCmdRet.ACmdRet.jCmdRet retMsg = new ApiCmdRet.ACmdRet.jCmdRet();
             // The reply is wrapped; only its data member holds the array of samples that gets
             // parsed.
             try { jarr = JsonMapper.ToObject(ACmdRet.jsonToObj(resp).data.ToString()); }

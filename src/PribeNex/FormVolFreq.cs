@@ -371,8 +371,8 @@ namespace PribeNex
                 ApiFreqSet_Thread aTh = new ApiFreqSet_Thread();
                 aTh.fm = this;
                 aTh.curRow = curRow;
-                aTh.freq = tbox_freqAll.Text.ToString();
-                aTh.vol = tbox_volAll.Text.ToString();
+                aTh.freq = tbox_freqAll.Text;
+                aTh.vol = tbox_volAll.Text;
                 aTh.api = "/api/FreqVoltageSet";
                 aTh.note = "设置";
                 Thread threadTemp = new Thread(new ThreadStart(aTh.runApi));
@@ -391,8 +391,8 @@ namespace PribeNex
                 aTh.curRow = curRow;
                 // The reboot request sends the same body as the set request, using whatever is in
                 // the two text boxes.
-                aTh.freq = tbox_freqAll.Text.ToString();
-                aTh.vol = tbox_volAll.Text.ToString();
+                aTh.freq = tbox_freqAll.Text;
+                aTh.vol = tbox_volAll.Text;
                 aTh.api = "/api/reboot";
                 aTh.note = Program.resourceManager.GetString("reboot");
                 Thread threadTemp = new Thread(new ThreadStart(aTh.runApi));

@@ -24,9 +24,7 @@ namespace PribeNex.ApiCmdRet {
         }
 
         public static string ObjToJson(jCmdRet mObj) {
-            string jsonStr = string.Empty;
-            jsonStr = JsonMapper.ToJson(mObj);
-            return jsonStr;
+            return JsonMapper.ToJson(mObj);
         }
 
         /// <summary>

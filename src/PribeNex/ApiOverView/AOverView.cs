@@ -40,14 +40,11 @@ namespace PribeNex.ApiOverView {
         /// Parse failures are not caught and reach the caller.
         /// </summary>
         public static jOverView jsonToObj(string jString) {
-            jOverView objOView = JsonMapper.ToObject<jOverView>(jString);
-            return objOView;
+            return JsonMapper.ToObject<jOverView>(jString);
         }
 
         public static string ObjToJson(jOverView mObj) {
-            string jsonStr = string.Empty;
-            jsonStr = JsonMapper.ToJson(mObj);
-            return jsonStr;
+            return JsonMapper.ToJson(mObj);
         }
     }
 }

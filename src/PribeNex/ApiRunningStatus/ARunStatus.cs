@@ -49,14 +49,11 @@ namespace PribeNex.ApiRunningStatus {
         /// property, reaches the caller as an exception.
         /// </summary>
         public static ARunSts jsonToObj(string jString) {
-            ARunSts objRunSts = JsonMapper.ToObject<ARunSts>(jString);
-            return objRunSts;
+            return JsonMapper.ToObject<ARunSts>(jString);
         }
 
         public static string ObjToJson(ARunSts mObj) {
-            string jsonStr = string.Empty;
-            jsonStr = JsonMapper.ToJson(mObj);
-            return jsonStr;
+            return JsonMapper.ToJson(mObj);
         }
     }
 }

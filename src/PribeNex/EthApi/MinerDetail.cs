@@ -41,12 +41,9 @@ namespace PribeNex.EthApi
 
         public static List<DetailMiner> jsonToObj(String jString)
         {
-            // This instance is never read; the result comes from apiDetail alone.
-            var data = new Data();
             // The reply's "data" key must be an array of miner objects, each with a board list; a
             // null or missing data field comes back as null, not an empty list.
-            var apiDetail = LitJson.JsonMapper.ToObject<ApiEthDetail>(jString);
-            return apiDetail.data;
+            return LitJson.JsonMapper.ToObject<ApiEthDetail>(jString).data;
         }
     
     }

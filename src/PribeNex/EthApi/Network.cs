@@ -90,8 +90,7 @@ namespace PribeNex.EthApi {
         }
 
         public static Key jsonToObj(string jString) {
-            Key _Key = JsonMapper.ToObject<Key>(jString);
-            return _Key;
+            return JsonMapper.ToObject<Key>(jString);
         }
     }
 

@@ -49,8 +49,7 @@ namespace PribeNex.configure {
 
 
         public static MConfig jsonToObj(string jString) {
-            MConfig confobj = JsonMapper.ToObject<MConfig>(jString);
-            return confobj;
+            return JsonMapper.ToObject<MConfig>(jString);
         }
 
         /// <summary>
@@ -58,12 +57,10 @@ namespace PribeNex.configure {
         /// leaves string values as they are.
         /// </summary>
         public static string ObjToJson(MConfig mObj) {
-            string jsonStr = string.Empty;
             JsonWriter writer = new JsonWriter();
             writer.PrettyPrint = true;
             JsonMapper.ToJson(mObj, writer);
-            jsonStr = writer.ToString();
-            return jsonStr;
+            return writer.ToString();
         }
 
     }

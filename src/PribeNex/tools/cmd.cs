@@ -6,8 +6,7 @@ namespace PribeNex.tools
     {
         public static String run(String command)
         {
-           var result=     runThroughInput(command);
-            return result;
+            return runThroughInput(command);
         }
 
         private static Process init()
