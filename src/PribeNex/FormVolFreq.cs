@@ -57,7 +57,7 @@ namespace PribeNex
         private void doScanHash(object ipIdx)
         {
             ipAndIndex thisIpIdx = (ipAndIndex)ipIdx;
-            // Timeout value passed to HttpUtil.HttpGet. Its unit is whatever that helper expects.
+            // Timeout in seconds for HttpUtil.HttpGet.
             int Timeout = 2;
             string url = @"http://" + thisIpIdx.ip + "/api/FreqVoltageGet";
             string str_json = string.Empty;

@@ -1,10 +1,10 @@
 #!/usr/bin/env python3
 """Stand-in for the mining devices that PribeNex manages: not a device and not its firmware.
 
-Serves the device HTTP API that the program calls (shared/JOBS.md, "Device API") from a small
-state per device: frequency and voltage (set through /api/FreqVoltageSet), boot time (reset by
-restart, reboot and firmware upload), the requests it received with their times (its log) and
-hash-rate samples taken every SAMPLE_SECONDS from its frequency and the time.
+Serves the device HTTP API that the program calls from a small state per device: frequency and
+voltage (set through /api/FreqVoltageSet), boot time (reset by restart, reboot and firmware
+upload), the requests it received with their times (its log) and hash-rate samples taken every
+SAMPLE_SECONDS from its frequency and the time.
 
 Usage: device.py ADDRESS [ADDRESS ...]   ADDRESS is host or host:port (port 80 by default);
 each address is one independent device, for example: device.py 127.0.0.2:8081 127.0.0.3:8081
